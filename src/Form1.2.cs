@@ -80,8 +80,9 @@ namespace Commander
                         if (RxBuffer[i] == 0x0d)
                         {
                             // startupFlag and strFullScale are set here but the buffer is not
-                            // cleared. The terminator block below still runs and clears it,
-                            // because the switch has no case for startup mode.
+                            // cleared. The terminator block below clears it only once
+                            // radioButtonZ5 is checked; during the Select probe it is not, so
+                            // buttonSelect_Click clears the buffer when the meter is found.
                             startupFlag = true;
                             strFullScale = string.Copy(RxBuffer);
                         }

@@ -104,6 +104,7 @@ namespace Commander
 				// torque below.
 				if (startupFlag == true)
 				{
+					RxBuffer = String.Copy(""); // the probe's reply is not left for the next reading
 					radioButtonZ5.Checked = true;
 					buttonSetcNM.Visible = true;
 					buttonSetInOz.Visible = true;
