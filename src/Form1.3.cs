@@ -906,6 +906,26 @@ namespace Commander
         } // end exel button
 
         //******************************************************
+        // OPEN EXCEL button pressed
+        //
+        private void buttonOpenExcel_Click(object sender, EventArgs e)
+        {
+            Excel.Application xlApp = new Excel.Application();
+            xlApp.Visible = true;
+            xlWorkBook = xlApp.Workbooks.Add();
+            xlWorkSheet = (Excel.Worksheet)xlWorkBook.Worksheets[1];
+            excelExists = true;
+            if (radioButtonOn.Checked)
+            {
+                excelFlag = true;
+            }
+            else
+            {
+                excelFlag = false;
+            }
+        } // end open excel button
+
+        //******************************************************
         // set excel row 1
         //
         private void buttonRow1_Click(object sender, EventArgs e)

@@ -168,8 +168,7 @@ namespace Commander
 		{
 			if (radioButtonOn.Checked)
 			{
-				// Streaming only resumes if it was already turned on. Excel output is enabled
-				// whether or not excelExists, so the if block above has no effect of its own.
+				// Streaming only resumes if it was already turned on.
 				if (streamOnFlag)
 				{
 					streamFlag = true;
@@ -179,8 +178,6 @@ namespace Commander
 					excelFlag = true;
 					publicExcelFlag = true; // make available to other files
 				}
-				excelFlag = true;
-				publicExcelFlag = true; // make available to other files
 			}
 		}
 
@@ -559,6 +556,16 @@ namespace Commander
 			rowNumber = int.Parse(textBoxRowTorqueMeter.Text);
 			char ss2 = (char)('A' + (ushort)(columnNumber - 1));
 			buttonResetCellsTorqueMeter.Text = "Reset to Cells to " + ss2 + ":" + rowNumber;
+		}
+
+		private void buttonResetCellsTorqueTester_Click(object sender, EventArgs e)
+		{
+			string s = textBoxColumnTorqueTester.Text;
+			char ss = s[0];
+			columnNumber = Char.ToUpper(ss) - 64;
+			rowNumber = int.Parse(textBoxRowTorqueTester.Text);
+			char ss2 = (char)('A' + (ushort)(columnNumber - 1));
+			buttonResetCellsTorqueTester.Text = "Reset to Cells to " + ss2 + ":" + rowNumber;
 		}
 
 		private void buttonSendKeysetsTorqueMeter_Click(object sender, EventArgs e)

@@ -708,6 +708,7 @@ namespace Commander
             this.buttonOpenExcel.Name = "buttonOpenExcel";
             this.buttonOpenExcel.Size = new System.Drawing.Size(110, 28);
             this.buttonOpenExcel.Text = "Open Excel";
+            this.buttonOpenExcel.Click += new System.EventHandler(this.buttonOpenExcel_Click);
             // 
             // textBox3
             // 
@@ -1305,6 +1306,7 @@ namespace Commander
             this.buttonResetCellsTorqueTester.Name = "buttonResetCellsTorqueTester";
             this.buttonResetCellsTorqueTester.Size = new System.Drawing.Size(250, 30);
             this.buttonResetCellsTorqueTester.Text = "Reset to Cells";
+            this.buttonResetCellsTorqueTester.Click += new System.EventHandler(this.buttonResetCellsTorqueTester_Click);
             // 
             // panel22
             // 

@@ -36,8 +36,12 @@ namespace Commander.Tests
         internal static void GetTorqueAndWait(FormDriver ui, string torque)
         {
             ui.Click("buttonGetTorque");
-            ui.WaitFor(() => ui.Get<Label>("labelTorque").Text == torque);
+            WaitForReading(ui, torque);
         }
+
+        // Waits until the reply showing this torque has been handled whole (its buffer cleared).
+        internal static void WaitForReading(FormDriver ui, string torque) =>
+            ui.WaitFor(() => ui.Get<Label>("labelTorque").Text == torque && string.IsNullOrEmpty(Form1.RxBuffer));
 
         [Fact]
         public void SelectFindsWrenchByFullScale()
@@ -127,7 +131,7 @@ namespace Commander.Tests
                 device.WaitForCommands(5);
                 Thread.Sleep(300);
                 device.Send("OFF,15,9,High,14/12/26 10:00:01\r");
-                ui.WaitFor(() => ui.Get<Label>("labelTorque").Text == "9.5");
+                WaitForReading(ui, "9.5");
                 Assert.Equal("High", ui.Text("labelStatus"));
                 Assert.Equal(2, ui.DataLines().Length);
             }
