@@ -572,9 +572,9 @@ namespace Commander
             receiveFlag = false;
 
             strTemp = "MMV\r";                    // get another reading
-            serialPort1.Write("D");
+            serialPort1.Write("M");
             System.Threading.Thread.Sleep(2);
-            serialPort1.Write("A");
+            serialPort1.Write("M");
             System.Threading.Thread.Sleep(2);
             serialPort1.Write("V");
             System.Threading.Thread.Sleep(2);
@@ -734,7 +734,7 @@ namespace Commander
             System.Threading.Thread.Sleep(2);
             serialPort1.Write("O");
             System.Threading.Thread.Sleep(2);
-            serialPort1.Write("V");
+            serialPort1.Write("Z");
             System.Threading.Thread.Sleep(2);
             serialPort1.Write("\r");
             System.Threading.Thread.Sleep(2);     // ok

@@ -523,8 +523,9 @@ namespace Commander
 				Thread.Sleep(2);
 				serialPort1.Write(",");
 				Thread.Sleep(2);
-				// No "\r" is written after sk3 here, while the tester version sends one.
 				serialPort1.Write(sk3);
+				Thread.Sleep(2);
+				serialPort1.Write("\r");
 				Thread.Sleep(2);
 				// receiveFlag stays true while the wait runs, so the reply is handled as a keyset
 				// response.

@@ -5,6 +5,9 @@
 //   TorqueDevice wrench <torques...>   torque wrench or tester: replies end CR LF
 //   TorqueDevice meter <torques...>    Z5 torque meter: replies end CR, acknowledges with "OK"
 //
+// Both acknowledge a command that has no answer of its own with "OK", except that the wrench
+// leaves SET, PER, RMM and an empty DMM unanswered.
+//
 // The torques are the ones applied to it, one per reading, in turn, in its starting units
 // (ft-lbs for the wrench, n-m for the meter); a reading in other units is converted.
 using System;
@@ -91,6 +94,9 @@ namespace TorqueDevice
             string[] parts = command.Split(',');
             string name = parts[0];
             string ok = "OK" + End;
+            // The form reads a wrench's reply to these as a reading or a memory record, so the
+            // wrench takes them without a word; the meter's "OK" the form drops.
+            string quiet = meter ? ok : null;
             if (unitNames.ContainsKey(name))
             {
                 units = unitNames[name];
@@ -106,11 +112,11 @@ namespace TorqueDevice
                     return reading + End;
                 case "DMM":
                     if (memory.Count == 0)
-                        return ok;
+                        return quiet;
                     return string.Concat(memory.Select((r, i) => (i + 1).ToString("00") + (meter ? "," : " ") + r + End));
                 case "RMM":
                     memory.Clear();
-                    return ok;
+                    return quiet;
                 case "SET":
                     if (parts.Length > 2)
                     {
@@ -119,11 +125,11 @@ namespace TorqueDevice
                     }
                     else if (parts.Length > 1)
                         target = Number(parts[1]);
-                    return ok;
+                    return quiet;
                 case "PER":
                     if (parts.Length > 1)
                         tolerance = Number(parts[1]);
-                    return ok;
+                    return quiet;
                 case "PEZ":
                     if (parts.Length > 2)
                     {

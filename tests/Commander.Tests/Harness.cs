@@ -60,26 +60,30 @@ namespace Commander.Tests
         public void Type(string box, string text) => Ui.Run(() => { Get<TextBox>(box).Text = text; });
         public string[] DataLines() => Ui.Run(() => Get<ListBox>("listBoxData").Items.Cast<object>().Select(o => o.ToString()).ToArray());
 
+        private static readonly FieldInfo messageText = typeof(MessageBox).GetNestedType("MessageBoxForm", BindingFlags.NonPublic)
+            .GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
+
+        // Closes the message box that is showing and gives its text; null when none shows.
+        public static string CloseMessage() => Ui.Run(() =>
+        {
+            var box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => messageText.DeclaringType.IsInstanceOfType(f));
+            if (box == null)
+                return null;
+            box.Close();
+            return (string)messageText.GetValue(box);
+        });
+
         // Runs the action on the UI thread, waits for the message box it shows, closes it and
-        // gives its text; null when no message box came.
+        // gives its text; null when the action ends with no message box.
         public string ExpectMessage(Action action, int seconds = 10)
         {
             var running = Ui.Begin(action);
             string text = null;
-            var field = typeof(MessageBox).GetNestedType("MessageBoxForm", BindingFlags.NonPublic)
-                .GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
             var until = DateTime.Now.AddSeconds(seconds);
             while (text == null && !running.IsCompleted && DateTime.Now < until)
             {
                 Thread.Sleep(50);
-                text = Ui.Run(() =>
-                {
-                    var box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => field.DeclaringType.IsInstanceOfType(f));
-                    if (box == null)
-                        return null;
-                    box.Close();
-                    return (string)field.GetValue(box);
-                });
+                text = CloseMessage();
             }
             Ui.End(running);
             return text;
