@@ -30,11 +30,9 @@ namespace Microsoft.Office.Interop.Excel
     {
         public Workbook(string name)
         {
-            Name = name;
             Worksheets = new Sheets(name);
         }
 
-        public string Name { get; }
         public Sheets Worksheets { get; }
     }
 

@@ -177,8 +177,7 @@ namespace Commander.Tests
         [Fact]
         public void KeysetsFollowEachPanelsChoices()
         {
-            var device = new FakeDevice(c => c == "RFS" ? "150.0 ft-lbs\r\n" : null);
-            using (device)
+            using (var device = SerialTests.Device(false))
             using (var ui = SerialTests.Select(device))
             {
                 ui.Check("radioButtonUnitsNoWrench");
@@ -229,8 +228,7 @@ namespace Commander.Tests
         [Fact]
         public void MeasuringModeRadiosSendTheirCommandsOnEveryPanel()
         {
-            var device = new FakeDevice(c => c == "RFS" ? "150.0 ft-lbs\r\n" : null);
-            using (device)
+            using (var device = SerialTests.Device(false))
             using (var ui = SerialTests.Select(device))
             {
                 var panels = new[] { ("radioButtonWrench", "Wrench"), ("radioButtonWrenchTest", "TorqueTester"), ("radioButtonZ5", "TorqueMeter") };
