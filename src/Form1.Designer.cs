@@ -1234,7 +1234,7 @@ namespace Commander
             // 
             this.radioButtonFirstPeakTorqueTester.Location = new System.Drawing.Point(5, 22);
             this.radioButtonFirstPeakTorqueTester.Name = "radioButtonFirstPeakTorqueTester";
-            this.radioButtonFirstPeakTorqueTester.Size = new System.Drawing.Size(108, 20);
+            this.radioButtonFirstPeakTorqueTester.Size = new System.Drawing.Size(100, 20);
             this.radioButtonFirstPeakTorqueTester.Text = "First Peak";
             this.radioButtonFirstPeakTorqueTester.CheckedChanged += new System.EventHandler(this.radioButtonFirstPeakTorqueTester_CheckedChanged);
             // 
@@ -1411,7 +1411,7 @@ namespace Commander
             // 
             this.radioButtonFirstPeakTorqueMeter.Location = new System.Drawing.Point(5, 22);
             this.radioButtonFirstPeakTorqueMeter.Name = "radioButtonFirstPeakTorqueMeter";
-            this.radioButtonFirstPeakTorqueMeter.Size = new System.Drawing.Size(108, 20);
+            this.radioButtonFirstPeakTorqueMeter.Size = new System.Drawing.Size(100, 20);
             this.radioButtonFirstPeakTorqueMeter.Text = "First Peak";
             this.radioButtonFirstPeakTorqueMeter.CheckedChanged += new System.EventHandler(this.radioButtonFirstPeakTorqueMeter_CheckedChanged);
             // 

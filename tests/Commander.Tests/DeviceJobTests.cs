@@ -236,6 +236,7 @@ namespace Commander.Tests
                 foreach (var (device_radio, panel) in panels)
                 {
                     ui.Check(device_radio);
+                    var bounds = new List<Rectangle>();
                     foreach (var (mode, command) in modes)
                     {
                         if (panel == "Wrench" && mode == "FirstPeak")
@@ -243,7 +244,9 @@ namespace Commander.Tests
                         device.Forget();
                         ui.Check("radioButton" + mode + panel);
                         Assert.Equal(new[] { command }, device.WaitForCommands(1));
+                        bounds.Add(ui.On<RadioButton, Rectangle>("radioButton" + mode + panel, r => r.Bounds));
                     }
+                    Assert.DoesNotContain(bounds, a => bounds.Any(b => a != b && a.IntersectsWith(b)));
                 }
             }
         }
