@@ -13,6 +13,10 @@ namespace Commander
         private void serialPort1_DataReceived(object sender, System.IO.Ports.SerialDataReceivedEventArgs e)
         {
             RxString = serialPort1.ReadExisting();
+            // The event can come after an earlier read has already taken the bytes; with nothing
+            // read there is no last character to judge.
+            if (RxString.Length == 0)
+                return;
             // When receiveFlag is set, each chunk is judged on its own and never added to
             // RxBuffer. Only a chunk whose last character is the checker's terminator gets posted.
             // A reply split across two reads is posted as its final piece only.
@@ -373,61 +377,64 @@ namespace Commander
                                             break;
                                         strUnits += strData[j]; 
                                     }
-                                    // set button color
-                                    if (string.Compare(strUnits, "ft-lbs") == 0)
+                                    // set button color, on the UI thread that owns the buttons
+                                    buttonSetFtLb.Invoke((MethodInvoker)delegate
                                     {
-                                        buttonSetFtLb.BackColor = Color.Aqua;
-                                        buttonSetInLb.BackColor = Color.White;
-                                        buttonSetNM.BackColor = Color.White;
-                                        buttonSetInOz.BackColor = Color.White;
-                                        buttonSetcNM.BackColor = Color.White;
-                                        buttonSetKgfm.BackColor = Color.White;
-                                    }
-                                    else if (string.Compare(strUnits, "in-lbs") == 0)
-                                    {
-                                        buttonSetFtLb.BackColor = Color.White;
-                                        buttonSetInLb.BackColor = Color.Aqua;
-                                        buttonSetNM.BackColor = Color.White;
-                                        buttonSetInOz.BackColor = Color.White;
-                                        buttonSetcNM.BackColor = Color.White;
-                                        buttonSetKgfm.BackColor = Color.White;
-                                    }
-                                    else if (string.Compare(strUnits, "n-m") == 0)
-                                    {
-                                        buttonSetFtLb.BackColor = Color.White;
-                                        buttonSetInLb.BackColor = Color.White;
-                                        buttonSetNM.BackColor = Color.Aqua;
-                                        buttonSetInOz.BackColor = Color.White;
-                                        buttonSetcNM.BackColor = Color.White;
-                                        buttonSetKgfm.BackColor = Color.White;
-                                    }
-                                    else if (string.Compare(strUnits, "in-oz") == 0)
-                                    {
-                                        buttonSetFtLb.BackColor = Color.White;
-                                        buttonSetInLb.BackColor = Color.White;
-                                        buttonSetNM.BackColor = Color.White;
-                                        buttonSetInOz.BackColor = Color.Aqua;
-                                        buttonSetcNM.BackColor = Color.White;
-                                        buttonSetKgfm.BackColor = Color.White;
-                                    }
-                                    else if (string.Compare(strUnits, "cn-m") == 0)
-                                    {
-                                        buttonSetFtLb.BackColor = Color.White;
-                                        buttonSetInLb.BackColor = Color.White;
-                                        buttonSetNM.BackColor = Color.White;
-                                        buttonSetInOz.BackColor = Color.White;
-                                        buttonSetcNM.BackColor = Color.Aqua;
-                                        buttonSetKgfm.BackColor = Color.White;
-                                    }
-                                    else if (string.Compare(strUnits, "Kg-cm") == 0)
-                                    {
-                                        buttonSetFtLb.BackColor = Color.White;
-                                        buttonSetInLb.BackColor = Color.White;
-                                        buttonSetNM.BackColor = Color.White;
-                                        buttonSetInOz.BackColor = Color.White;
-                                        buttonSetcNM.BackColor = Color.White;
-                                        buttonSetKgfm.BackColor = Color.Aqua;
-                                    }
+                                        if (string.Compare(strUnits, "ft-lbs") == 0)
+                                        {
+                                            buttonSetFtLb.BackColor = Color.Aqua;
+                                            buttonSetInLb.BackColor = Color.White;
+                                            buttonSetNM.BackColor = Color.White;
+                                            buttonSetInOz.BackColor = Color.White;
+                                            buttonSetcNM.BackColor = Color.White;
+                                            buttonSetKgfm.BackColor = Color.White;
+                                        }
+                                        else if (string.Compare(strUnits, "in-lbs") == 0)
+                                        {
+                                            buttonSetFtLb.BackColor = Color.White;
+                                            buttonSetInLb.BackColor = Color.Aqua;
+                                            buttonSetNM.BackColor = Color.White;
+                                            buttonSetInOz.BackColor = Color.White;
+                                            buttonSetcNM.BackColor = Color.White;
+                                            buttonSetKgfm.BackColor = Color.White;
+                                        }
+                                        else if (string.Compare(strUnits, "n-m") == 0)
+                                        {
+                                            buttonSetFtLb.BackColor = Color.White;
+                                            buttonSetInLb.BackColor = Color.White;
+                                            buttonSetNM.BackColor = Color.Aqua;
+                                            buttonSetInOz.BackColor = Color.White;
+                                            buttonSetcNM.BackColor = Color.White;
+                                            buttonSetKgfm.BackColor = Color.White;
+                                        }
+                                        else if (string.Compare(strUnits, "in-oz") == 0)
+                                        {
+                                            buttonSetFtLb.BackColor = Color.White;
+                                            buttonSetInLb.BackColor = Color.White;
+                                            buttonSetNM.BackColor = Color.White;
+                                            buttonSetInOz.BackColor = Color.Aqua;
+                                            buttonSetcNM.BackColor = Color.White;
+                                            buttonSetKgfm.BackColor = Color.White;
+                                        }
+                                        else if (string.Compare(strUnits, "cn-m") == 0)
+                                        {
+                                            buttonSetFtLb.BackColor = Color.White;
+                                            buttonSetInLb.BackColor = Color.White;
+                                            buttonSetNM.BackColor = Color.White;
+                                            buttonSetInOz.BackColor = Color.White;
+                                            buttonSetcNM.BackColor = Color.Aqua;
+                                            buttonSetKgfm.BackColor = Color.White;
+                                        }
+                                        else if (string.Compare(strUnits, "Kg-cm") == 0)
+                                        {
+                                            buttonSetFtLb.BackColor = Color.White;
+                                            buttonSetInLb.BackColor = Color.White;
+                                            buttonSetNM.BackColor = Color.White;
+                                            buttonSetInOz.BackColor = Color.White;
+                                            buttonSetcNM.BackColor = Color.White;
+                                            buttonSetKgfm.BackColor = Color.Aqua;
+                                        }
+                                    });
                                     k = ++j;
                                     for (; j < i; ++j)
                                     {
@@ -672,8 +679,8 @@ namespace Commander
                                         k = ++m;
                                         // Status ends at a comma, or at the first digit when no
                                         // comma separates it from the time. In that case k keeps
-                                        // the digit's position, but the time loop below goes on
-                                        // from m + 1, which is the character after that digit.
+                                        // the digit's position and m steps back one, so the time
+                                        // loop below, from m + 1, starts at that digit.
                                         for (; m < i; ++m)
                                         {
                                             if (str[m].Equals(','))
@@ -684,6 +691,7 @@ namespace Commander
                                             if (str[m] >= '0' && str[m] <= '9')
                                             {
                                                 k = m;
+                                                --m;
                                                 break;
                                             }
                                             strStatus += str[m]; 
@@ -751,61 +759,64 @@ namespace Commander
                                         break;
                                     strUnits += strData[j]; 
                                 }
-                                // set button color
-                                if (string.Compare(strUnits, "ft-lbs") == 0)
+                                // set button color, on the UI thread that owns the buttons
+                                buttonSetFtLb.Invoke((MethodInvoker)delegate
                                 {
-                                    buttonSetFtLb.BackColor = Color.Aqua;
-                                    buttonSetInLb.BackColor = Color.White;
-                                    buttonSetNM.BackColor = Color.White;
-                                    buttonSetInOz.BackColor = Color.White;
-                                    buttonSetcNM.BackColor = Color.White;
-                                    buttonSetKgfm.BackColor = Color.White;
-                                }
-                                else if (string.Compare(strUnits, "in-lbs") == 0)
-                                {
-                                    buttonSetFtLb.BackColor = Color.White;
-                                    buttonSetInLb.BackColor = Color.Aqua;
-                                    buttonSetNM.BackColor = Color.White;
-                                    buttonSetInOz.BackColor = Color.White;
-                                    buttonSetcNM.BackColor = Color.White;
-                                    buttonSetKgfm.BackColor = Color.White;
-                                }
-                                else if (string.Compare(strUnits, "n-m") == 0)
-                                {
-                                    buttonSetFtLb.BackColor = Color.White;
-                                    buttonSetInLb.BackColor = Color.White;
-                                    buttonSetNM.BackColor = Color.Aqua;
-                                    buttonSetInOz.BackColor = Color.White;
-                                    buttonSetcNM.BackColor = Color.White;
-                                    buttonSetKgfm.BackColor = Color.White;
-                                }
-                                else if (string.Compare(strUnits, "in-oz") == 0)
-                                {
-                                    buttonSetFtLb.BackColor = Color.White;
-                                    buttonSetInLb.BackColor = Color.White;
-                                    buttonSetNM.BackColor = Color.White;
-                                    buttonSetInOz.BackColor = Color.Aqua;
-                                    buttonSetcNM.BackColor = Color.White;
-                                    buttonSetKgfm.BackColor = Color.White;
-                                }
-                                else if (string.Compare(strUnits, "cn-m") == 0)
-                                {
-                                    buttonSetFtLb.BackColor = Color.White;
-                                    buttonSetInLb.BackColor = Color.White;
-                                    buttonSetNM.BackColor = Color.White;
-                                    buttonSetInOz.BackColor = Color.White;
-                                    buttonSetcNM.BackColor = Color.Aqua;
-                                    buttonSetKgfm.BackColor = Color.White;
-                                }
-                                else if (string.Compare(strUnits, "Kg-cm") == 0)
-                                {
-                                    buttonSetFtLb.BackColor = Color.White;
-                                    buttonSetInLb.BackColor = Color.White;
-                                    buttonSetNM.BackColor = Color.White;
-                                    buttonSetInOz.BackColor = Color.White;
-                                    buttonSetcNM.BackColor = Color.White;
-                                    buttonSetKgfm.BackColor = Color.Aqua;
-                                }
+                                    if (string.Compare(strUnits, "ft-lbs") == 0)
+                                    {
+                                        buttonSetFtLb.BackColor = Color.Aqua;
+                                        buttonSetInLb.BackColor = Color.White;
+                                        buttonSetNM.BackColor = Color.White;
+                                        buttonSetInOz.BackColor = Color.White;
+                                        buttonSetcNM.BackColor = Color.White;
+                                        buttonSetKgfm.BackColor = Color.White;
+                                    }
+                                    else if (string.Compare(strUnits, "in-lbs") == 0)
+                                    {
+                                        buttonSetFtLb.BackColor = Color.White;
+                                        buttonSetInLb.BackColor = Color.Aqua;
+                                        buttonSetNM.BackColor = Color.White;
+                                        buttonSetInOz.BackColor = Color.White;
+                                        buttonSetcNM.BackColor = Color.White;
+                                        buttonSetKgfm.BackColor = Color.White;
+                                    }
+                                    else if (string.Compare(strUnits, "n-m") == 0)
+                                    {
+                                        buttonSetFtLb.BackColor = Color.White;
+                                        buttonSetInLb.BackColor = Color.White;
+                                        buttonSetNM.BackColor = Color.Aqua;
+                                        buttonSetInOz.BackColor = Color.White;
+                                        buttonSetcNM.BackColor = Color.White;
+                                        buttonSetKgfm.BackColor = Color.White;
+                                    }
+                                    else if (string.Compare(strUnits, "in-oz") == 0)
+                                    {
+                                        buttonSetFtLb.BackColor = Color.White;
+                                        buttonSetInLb.BackColor = Color.White;
+                                        buttonSetNM.BackColor = Color.White;
+                                        buttonSetInOz.BackColor = Color.Aqua;
+                                        buttonSetcNM.BackColor = Color.White;
+                                        buttonSetKgfm.BackColor = Color.White;
+                                    }
+                                    else if (string.Compare(strUnits, "cn-m") == 0)
+                                    {
+                                        buttonSetFtLb.BackColor = Color.White;
+                                        buttonSetInLb.BackColor = Color.White;
+                                        buttonSetNM.BackColor = Color.White;
+                                        buttonSetInOz.BackColor = Color.White;
+                                        buttonSetcNM.BackColor = Color.Aqua;
+                                        buttonSetKgfm.BackColor = Color.White;
+                                    }
+                                    else if (string.Compare(strUnits, "Kg-cm") == 0)
+                                    {
+                                        buttonSetFtLb.BackColor = Color.White;
+                                        buttonSetInLb.BackColor = Color.White;
+                                        buttonSetNM.BackColor = Color.White;
+                                        buttonSetInOz.BackColor = Color.White;
+                                        buttonSetcNM.BackColor = Color.White;
+                                        buttonSetKgfm.BackColor = Color.Aqua;
+                                    }
+                                });
                                 k = ++j;
                                 for (; j < i; ++j)
                                 {

@@ -71,11 +71,15 @@ namespace Commander
             if (radioButtonWrench.Checked == true)
             {
          
-                // The port is closed before the baud rate changes and reopened afterwards. Open
-                // throws if the port cannot be opened. This branch leaves comFlag unchanged.
-                serialPort1.Close();
-                serialPort1.BaudRate = 9600;
-                serialPort1.Open();
+                // The port is closed before the baud rate changes and reopened afterwards, once a
+                // port has been selected and while it is present. This branch leaves comFlag
+                // unchanged.
+                if (comSelectedFlag)
+                {
+                    serialPort1.Close();
+                    serialPort1.BaudRate = 9600;
+                    serialPort1.Open();
+                }
        
 
                 buttonSetcNM.Visible = false; 
@@ -115,9 +119,12 @@ namespace Commander
             
                 // Same close, set and reopen at 19200. comFlag is set only after IsOpen confirms
                 // the port, and it is never cleared here.
-                serialPort1.Close();
-                serialPort1.BaudRate = 19200;
-                serialPort1.Open();
+                if (comSelectedFlag)
+                {
+                    serialPort1.Close();
+                    serialPort1.BaudRate = 19200;
+                    serialPort1.Open();
+                }
                 if (serialPort1.IsOpen)
                 {
                     comFlag = true;
@@ -177,10 +184,14 @@ namespace Commander
             string strTemp;
             string strText;
 
-            // float.Parse throws on text that is not a number, so a typo here ends the handler
-            // before anything is sent. Math.Round rounds half to even: 12.6 becomes 13, 12.5
-            // becomes 12 and 13.5 becomes 14.
-            float tempFloat = float.Parse(textBoxSetpoint.Text);  // convert string to float
+            // Text that is not a number is refused before anything is sent. Math.Round rounds
+            // half to even: 12.6 becomes 13, 12.5 becomes 12 and 13.5 becomes 14.
+            float tempFloat;
+            if (!float.TryParse(textBoxSetpoint.Text, out tempFloat))  // convert string to float
+            {
+                MessageBox.Show("Not a number");     // error check - not a number
+                return;
+            }
             int tempInt = (int)Math.Round(tempFloat);    // convert float to int
             strText = tempInt.ToString();                // convert int to string
 
@@ -218,9 +229,9 @@ namespace Commander
             System.Threading.Thread.Sleep(2);
             receiveFlag = false;
             labelWait.Visible = false;
-            // The label shows the box text as typed, not the rounded value that was sent. With
-            // 12.6 typed, the label shows 12.6 while the device got 13.
-            labelTarget.Text = textBoxSetpoint.Text;
+            // The label shows the rounded value that was sent: with 12.6 typed, the device got 13
+            // and the label shows 13.
+            labelTarget.Text = strText;
             return;
 
 
@@ -250,9 +261,14 @@ namespace Commander
             string strTemp;
             string strText;
             int tempInt;
-            // float.Parse throws on text that is not a number. Rounding is the same as for the
-            // setpoint, so 7.5 becomes 8 and 6.5 becomes 6.
-            float tempFloat = float.Parse(textBoxTolerance.Text);
+            // Text that is not a number is refused, as for the setpoint. Rounding is the same as
+            // for the setpoint, so 7.5 becomes 8 and 6.5 becomes 6.
+            float tempFloat;
+            if (!float.TryParse(textBoxTolerance.Text, out tempFloat))
+            {
+                MessageBox.Show("Not a number");     // error check - not a number
+                return;
+            }
             tempInt = (int)Math.Round(tempFloat);
 
             // Only the upper bound is clamped; zero and negative values pass through unchanged.
@@ -305,9 +321,8 @@ namespace Commander
             System.Threading.Thread.Sleep(2);
             receiveFlag = false;
             labelWait.Visible = false;
-            // The label shows the text as typed, so a clamped 15 still displays 15 although 10 was
-            // sent.
-            labelTolerance.Text = textBoxTolerance.Text;
+            // The label shows the value that was sent, so a clamped 15 displays 10.
+            labelTolerance.Text = strText;
             return;
 
 
@@ -882,9 +897,10 @@ namespace Commander
         private void buttonExcel_Click(object sender, EventArgs e)
         {
 
-            // Nothing is written and rowNumber does not advance while no torque has been received.
-            // Each save fills six columns starting at columnNumber.
-            if (strTorque != "")   // don't save empty torque string
+            // Nothing is written and rowNumber does not advance while no torque has been received,
+            // or before Open Excel has made a sheet. Each save fills six columns starting at
+            // columnNumber.
+            if (strTorque != "" && excelExists)   // don't save empty torque string
             {
                 // The text format is applied before the value is written, so Excel keeps the
                 // string as received. A reading like 1.50 stays 1.50 instead of turning into the
@@ -943,7 +959,8 @@ namespace Commander
 
             float tempFloat;
 
-            if (radioButtonOn.Checked)    // check if ON button checked
+            // The stream writes into the sheet, so it needs Excel on and opened.
+            if (radioButtonOn.Checked && excelExists)    // check if ON button checked
             {
                 if (!comFlag) // check if COM port is open
                 {
@@ -957,10 +974,13 @@ namespace Commander
                 // streamOnFlag makes this one button toggle between start and stop.
                 if (streamOnFlag == false)
                 {        // check if within range
-                    // float.Parse throws on non-numeric rate text. The rate is in seconds; only
-                    // the upper bound of 60 is checked, so zero or negative values are accepted.
-                    tempFloat = float.Parse(textBoxRate.Text);
-                    if (tempFloat <= 60)
+                    // Non-numeric rate text is refused. The rate is in seconds; only the upper
+                    // bound of 60 is checked, so zero or negative values are accepted.
+                    if (!float.TryParse(textBoxRate.Text, out tempFloat))
+                    {
+                        MessageBox.Show("Not a number");
+                    }
+                    else if (tempFloat <= 60)
                     {
                         // Seconds are stored as tenths: 2.5 becomes 25 and the 60 maximum becomes
                         // 600. The cast truncates, so 0.05 becomes 0.
@@ -1002,9 +1022,12 @@ namespace Commander
         //********************************************************************
         private void buttonStop_Click(object sender, EventArgs e)
         {
-            // Only streamFlag is cleared here. streamOnFlag and the button text stay in the
-            // streaming state.
+            // Stops the stream as the stream button does, so the next click starts it again.
+            streamOnFlag = false;
             streamFlag = false;
+            buttonStream.Text = "Stream data to Excel";
+            textBoxRate.BackColor = Color.White;
+            textBoxRate.Enabled = true;
  
         }
 

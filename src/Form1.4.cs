@@ -18,6 +18,11 @@ namespace Commander
 		/// </summary>
 		private void buttonSelect_Click(object sender, EventArgs e)
 		{
+			if (listBox1.SelectedItem == null) // no port chosen in the list
+			{
+				MessageBox.Show("COM port not selected!");
+				return;
+			}
 			labelFS.Visible = false;
 			labelFullScale.Visible = false;
 			// Closing first lets the same button re-select a port, or switch ports, without
@@ -28,8 +33,6 @@ namespace Commander
 			}
 			if (!serialPort1.IsOpen)
 			{
-				// This throws if nothing is selected in the list, so a port must be chosen before
-				// the click.
 				portName = listBox1.SelectedItem.ToString();
 				serialPort1.PortName = portName;
 				serialPort1.BaudRate = 9600;
@@ -272,16 +275,19 @@ namespace Commander
 		}
 
 		/// <summary>
-		/// This handler runs both when the button is checked and when it is unchecked, so the port
-		/// is reopened at 9600 baud either way. Close followed by Open also throws if no port name
-		/// has been set yet.
+		/// This handler runs both when the button is checked and when it is unchecked. The port is
+		/// reopened at 9600 baud only when the button is checked and a port has been selected and
+		/// is still present.
 		/// </summary>
 		private void radioButtonWrenchTest_CheckedChanged(object sender, EventArgs e)
 		{
 			// reset lowest possible baudrate    
-			serialPort1.Close();
-			serialPort1.BaudRate = 9600;
-			serialPort1.Open();
+			if (radioButtonWrenchTest.Checked && comSelectedFlag)
+			{
+				serialPort1.Close();
+				serialPort1.BaudRate = 9600;
+				serialPort1.Open();
+			}
 
 			if (radioButtonWrenchTest.Checked)
 			{
@@ -419,9 +425,19 @@ namespace Commander
 		private void buttonResetCellsWrench_Click(object sender, EventArgs e)
 		{
 			// The column letter is turned into a number with A=1: "c" becomes 'C', 67 - 64 = 3.
-			// Only the first character counts, so "AA" gives 1. An empty box throws, and a box
-			// that is not a number throws in int.Parse.
+			// Only the first character counts, so "AA" gives 1. An empty column box, or a row box
+			// that is not a number, is refused before either number changes.
 			string s = textBoxColumnWrench.Text;
+			if (s == "")
+			{
+				MessageBox.Show("Box empty");
+				return;
+			}
+			if (!int.TryParse(textBoxRowWrench.Text, out _))
+			{
+				MessageBox.Show("Not a number");
+				return;
+			}
 			char ss = s[0];
 			columnNumber = Char.ToUpper(ss) - 64;
 			rowNumber = int.Parse(textBoxRowWrench.Text);
@@ -552,6 +568,16 @@ namespace Commander
 		private void buttonResetCellsTorqueMeter_Click(object sender, EventArgs e)
 		{
 			string s = textBoxColumnTorqueMeter.Text;
+			if (s == "")
+			{
+				MessageBox.Show("Box empty");
+				return;
+			}
+			if (!int.TryParse(textBoxRowTorqueMeter.Text, out _))
+			{
+				MessageBox.Show("Not a number");
+				return;
+			}
 			char ss = s[0];
 			columnNumber = Char.ToUpper(ss) - 64;
 			rowNumber = int.Parse(textBoxRowTorqueMeter.Text);
@@ -562,6 +588,16 @@ namespace Commander
 		private void buttonResetCellsTorqueTester_Click(object sender, EventArgs e)
 		{
 			string s = textBoxColumnTorqueTester.Text;
+			if (s == "")
+			{
+				MessageBox.Show("Box empty");
+				return;
+			}
+			if (!int.TryParse(textBoxRowTorqueTester.Text, out _))
+			{
+				MessageBox.Show("Not a number");
+				return;
+			}
 			char ss = s[0];
 			columnNumber = Char.ToUpper(ss) - 64;
 			rowNumber = int.Parse(textBoxRowTorqueTester.Text);
@@ -631,10 +667,16 @@ namespace Commander
 						MessageBox.Show("Box empty");
 						return;
 					}
+					if (!float.TryParse(textBoxLowerLimitTorqueMeter.Text, out _) || !float.TryParse(textBoxUpperLimitTorqueMeter.Text, out _))
+					{
+						MessageBox.Show("Not a number");
+						return;
+					}
 					float fp;
 					int ia, ib;
 					// The upper box is sent first in PEZ, as ia. A value like 12.6 rounds to 13,
-					// and anything over 20 is capped at 20. Text that is not a number throws here.
+					// and anything over 20 is capped at 20. Text that is not a number was refused
+					// above.
 					fp = float.Parse(textBoxUpperLimitTorqueMeter.Text); // From metric, needs rounding
 					ia = (int)Math.Round(fp);
 					if (radioButtonWrench.Checked || radioButtonWrenchTest.Checked)
@@ -745,6 +787,11 @@ namespace Commander
 						MessageBox.Show("Box empty");
 						return;
 					}
+					if (!float.TryParse(textBoxLowerLimitTorqueMeter.Text, out _) || !float.TryParse(textBoxUpperLimitTorqueMeter.Text, out _))
+					{
+						MessageBox.Show("Not a number");
+						return;
+					}
 					receiveFlag = true;
 					labelWait.Visible = true;
 					// Tolerance mode sends TPO and then TON before the SET command, each followed
@@ -788,8 +835,8 @@ namespace Commander
 					ib = (int)Math.Round(fp);
 					byte[] bb = BitConverter.GetBytes(ib);
 					// The box text goes out as typed, with any decimals, and is not rounded. The
-					// rounded ib and ia only serve as a parse check, so text that is not a number
-					// throws before anything is sent.
+					// rounded ib and ia are not sent; text that is not a number was refused before
+					// TPO.
 					bb = Encoding.ASCII.GetBytes(textBoxLowerLimitTorqueMeter.Text);
 					fp = float.Parse(textBoxUpperLimitTorqueMeter.Text); // From metric, needs rounding
 					ia = (int)Math.Round(fp);
@@ -964,12 +1011,17 @@ namespace Commander
 
 		/// <summary>
 		/// Checking Track sends DAV and checking Peak sends DPK. Only the newly checked button
-		/// sends anything, and these commands do not check whether the port is open.
+		/// sends anything, and only with the port open.
 		/// </summary>
 		private void radioButtonTrackTorqueMeter_CheckedChanged(object sender, EventArgs e)
 		{
 			if(radioButtonTrackTorqueMeter.Checked)
 			{
+				if (comFlag != true) // no comm port connected
+				{
+					MessageBox.Show("COM port not open!");
+					return;
+				}
 				string s;
 				s = "DAV";
 				s += "\r";
@@ -997,6 +1049,11 @@ namespace Commander
 		{
 			if(radioButtonPeakTorqueMeter.Checked)
 			{
+				if (comFlag != true) // no comm port connected
+				{
+					MessageBox.Show("COM port not open!");
+					return;
+				}
 				string s;
 				s = "DPK";
 				s += "\r";

@@ -10,6 +10,11 @@ namespace Commander
         {
             if (this.radioButtonFirstPeakTorqueMeter.Checked)
             {
+                if (!this.comFlag)
+                {
+                    MessageBox.Show("COM port not open!");
+                    return;
+                }
                 // receiveFlag stays true for the whole wait window and is cleared only after it.
                 // Code reading the port can use it to tell that a reply to this command is
                 // expected.
@@ -44,6 +49,11 @@ namespace Commander
         {
             if (this.radioButtonTrackWrench.Checked)
             {
+                if (!this.comFlag)
+                {
+                    MessageBox.Show("COM port not open!");
+                    return;
+                }
                 this.receiveFlag = true;
                 this.labelWait.Visible = true;
                 // D, A, V selects tracking mode. The torque tester handler sends the same
@@ -70,6 +80,11 @@ namespace Commander
         {
             if (this.radioButtonTrackTorqueTester.Checked)
             {
+                if (!this.comFlag)
+                {
+                    MessageBox.Show("COM port not open!");
+                    return;
+                }
                 this.receiveFlag = true;
                 this.labelWait.Visible = true;
                 this.serialPort1.Write("D");
@@ -94,6 +109,11 @@ namespace Commander
         {
             if (this.radioButtonPeakWrench.Checked)
             {
+                if (!this.comFlag)
+                {
+                    MessageBox.Show("COM port not open!");
+                    return;
+                }
                 this.receiveFlag = true;
                 this.labelWait.Visible = true;
                 // D, P, K selects peak mode. The torque tester handler sends the same sequence.
@@ -119,6 +139,11 @@ namespace Commander
         {
             if (this.radioButtonPeakTorqueTester.Checked)
             {
+                if (!this.comFlag)
+                {
+                    MessageBox.Show("COM port not open!");
+                    return;
+                }
                 this.receiveFlag = true;
                 this.labelWait.Visible = true;
                 this.serialPort1.Write("D");
@@ -143,6 +168,11 @@ namespace Commander
         {
             if (this.radioButtonFirstPeakTorqueTester.Checked)
             {
+                if (!this.comFlag)
+                {
+                    MessageBox.Show("COM port not open!");
+                    return;
+                }
                 this.receiveFlag = true;
                 this.labelWait.Visible = true;
                 this.serialPort1.Write("D");
@@ -196,8 +226,6 @@ namespace Commander
 
         private void buttonSendDateTime_Click(object sender, EventArgs e)
         {
-            // comFlag is checked here but not in the mode handlers above. Those handlers write to
-            // serialPort1 directly.
             if (!this.comFlag)
             {
                 MessageBox.Show("COM port not open!");
@@ -210,14 +238,15 @@ namespace Commander
                 this.mode = Mode.command;
                 // With radioButtonZ5 checked the device gets day/month/year then time, as in
                 // "RTC,25/12/24 13:05:09". Otherwise it gets time then month/day/year, as in
-                // "RTC,13:05:09 12/25/24".
+                // "RTC,13:05:09 12/25/24". The separators stay '/' and ':' whatever the PC's
+                // culture.
                 if (this.radioButtonZ5.Checked)
                 {
-                    str = str + DateTime.Now.ToString("dd/MM/yy HH:mm:ss");
+                    str = str + DateTime.Now.ToString("dd/MM/yy HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture);
                 }
                 else
                 {
-                    str = str + DateTime.Now.ToString("HH:mm:ss MM/dd/yy");
+                    str = str + DateTime.Now.ToString("HH:mm:ss MM/dd/yy", System.Globalization.CultureInfo.InvariantCulture);
                 }
                 int length = str.Length;
                 this.labelWait.Visible = true;

@@ -76,12 +76,19 @@ namespace Commander.Tests
                 Assert.Equal("Box empty", ui.ClickExpectingMessage("buttonSetpoint"));
                 Assert.Empty(device.Commands);
 
+                foreach (var box in new[] { "Setpoint", "Tolerance" })
+                {
+                    ui.Type("textBox" + box, "abc");
+                    Assert.Equal("Not a number", ui.ClickExpectingMessage("button" + box));
+                }
+                Assert.Empty(device.Commands);
+
                 ui.Type("textBoxSetpoint", "12.6");
                 ui.Click("buttonSetpoint");
-                Assert.Equal("12.6", ui.Text("labelTarget"));
+                Assert.Equal("13", ui.Text("labelTarget"));
                 ui.Type("textBoxTolerance", "15");
                 ui.Click("buttonTolerance");
-                Assert.Equal("15", ui.Text("labelTolerance"));
+                Assert.Equal("10", ui.Text("labelTolerance"));
                 Assert.Equal(new[] { "SET,13", "PER,10" }, device.WaitForCommands(2));
 
                 // The Z5 hides the tolerance button; its own limit is 20.
@@ -133,7 +140,8 @@ namespace Commander.Tests
         {
             var device = new FakeDevice(c =>
                 c == "RFS" ? "150.0 ft-lbs\r\n" :
-                c == "DMM" ? "01 12.5 ft-lbs,20,10%,Low,10:00:00 12/14/26\r\n02 30.0 ft-lbs,20,10%,High,10:00:01 12/14/26\r\n" :
+                c == "DMM" ? "01 12.5 ft-lbs,20,10%,Low,10:00:00 12/14/26\r\n02 30.0 ft-lbs,20,10%,High,10:00:01 12/14/26\r\n"
+                    + "03 20.0 ft-lbs,20,10%,OK10:00:02 12/14/26\r\n" :
                 c == "RMM" ? "OK\r\n" : null);
             using (device)
             using (var ui = SerialTests.Select(device))
@@ -141,8 +149,9 @@ namespace Commander.Tests
                 ui.Click("buttonOpenExcel");
                 ui.Check("radioButtonOn");
                 ui.Click("buttonGetMemory");
-                ui.WaitFor(() => ui.Get<ListBox>("listBoxData").Items.Count == 2 && ui.Form.rowNumber == 3);
-                Assert.Equal(new[] { "01 12.5 ft-lbs 20 10% Low 10:00:00 12/14/26", "02 30.0 ft-lbs 20 10% High 10:00:01 12/14/26" }, ui.DataLines());
+                ui.WaitFor(() => ui.Get<ListBox>("listBoxData").Items.Count == 3 && ui.Form.rowNumber == 4);
+                Assert.Equal(new[] { "01 12.5 ft-lbs 20 10% Low 10:00:00 12/14/26", "02 30.0 ft-lbs 20 10% High 10:00:01 12/14/26",
+                    "03 20.0 ft-lbs 20 10% OK 10:00:02 12/14/26" }, ui.DataLines());
                 Assert.Equal(new[] { "01", "12.5", "ft-lbs", "20", "10%", "Low", "10:00:00 12/14/26" }, ExcelRow(ui, 1, 7));
                 Assert.Equal("02", ExcelRow(ui, 2, 1)[0]);
                 Assert.Equal("@", (string)ui.Form.xlWorkSheet.Cells[1, 2].NumberFormat);
@@ -203,6 +212,10 @@ namespace Commander.Tests
                 Assert.Equal("Setpoint", ui.Text("label29"));
                 Assert.True(ui.Visible("textBoxUpperLimitTorqueMeter"));
                 Assert.Equal("Box empty", ui.ClickExpectingMessage("buttonSendKeysetsTorqueMeter"));
+                ui.Type("textBoxUpperLimitTorqueMeter", "x");
+                ui.Type("textBoxLowerLimitTorqueMeter", "5");
+                device.Forget();
+                Assert.Equal("Not a number", ui.ClickExpectingMessage("buttonSendKeysetsTorqueMeter"));
                 ui.Type("textBoxUpperLimitTorqueMeter", "25");
                 ui.Type("textBoxLowerLimitTorqueMeter", "12.6");
                 device.Forget();
@@ -212,6 +225,10 @@ namespace Commander.Tests
                 ui.Check("radioButtonToleranceTorqueMeter");
                 Assert.Equal("Upper Limit", ui.Text("label28"));
                 Assert.Equal("Lower Limit", ui.Text("label29"));
+                ui.Type("textBoxLowerLimitTorqueMeter", "x");
+                device.Forget();
+                Assert.Equal("Not a number", ui.ClickExpectingMessage("buttonSendKeysetsTorqueMeter"));
+                Assert.Empty(device.Commands);
                 ui.Type("textBoxLowerLimitTorqueMeter", "5.25");
                 ui.Type("textBoxUpperLimitTorqueMeter", "10.5");
                 device.Forget();
@@ -228,6 +245,10 @@ namespace Commander.Tests
         [Fact]
         public void MeasuringModeRadiosSendTheirCommandsOnEveryPanel()
         {
+            using (var ui = new FormDriver())
+                foreach (var radio in new[] { "TrackWrench", "PeakWrench", "TrackTorqueTester", "PeakTorqueTester", "FirstPeakTorqueTester",
+                    "TrackTorqueMeter", "PeakTorqueMeter", "FirstPeakTorqueMeter" })
+                    Assert.Equal("COM port not open!", ui.ExpectMessage(() => ui.Get<RadioButton>("radioButton" + radio).Checked = true));
             using (var device = SerialTests.Device(false))
             using (var ui = SerialTests.Select(device))
             {
@@ -254,6 +275,15 @@ namespace Commander.Tests
         [Fact]
         public void DeviceTypeRadiosSetPanelsUnitsAndBaudRate()
         {
+            // Before a port is selected, the radios switch panels and leave the port alone.
+            using (var ui = new FormDriver())
+            {
+                ui.Check("radioButtonWrenchTest");
+                Assert.True(ui.Visible("panelTorqueTester"));
+                ui.Check("radioButtonZ5");
+                Assert.True(ui.Visible("panelTorqueMeter"));
+                Assert.False(ui.On<SerialPort, bool>("serialPort1", p => p.IsOpen));
+            }
             using (var device = SerialTests.Device(false))
             using (var ui = SerialTests.Select(device))
             {
@@ -288,7 +318,14 @@ namespace Commander.Tests
                 {
                     ui.Check(radio);
                     device.Forget();
-                    ui.Click("buttonSendDateTime");
+                    // A PC culture with other separators ("14.12.26") does not change what is sent.
+                    Ui.Run(() =>
+                    {
+                        var culture = Thread.CurrentThread.CurrentCulture;
+                        Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+                        try { ui.Get<Button>("buttonSendDateTime").PerformClick(); }
+                        finally { Thread.CurrentThread.CurrentCulture = culture; }
+                    });
                     string sent = device.WaitForCommands(1).Single();
                     Assert.StartsWith("RTC,", sent);
                     var time = DateTime.ParseExact(sent.Substring(4), format, CultureInfo.InvariantCulture);

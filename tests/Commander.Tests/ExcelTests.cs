@@ -52,6 +52,10 @@ namespace Commander.Tests
                 ui.Check("radioButtonOn");
                 SerialTests.GetTorqueAndWait(ui, "12.5");
                 Assert.Null(ui.Form.xlWorkSheet);
+                // Save and Stream have no sheet to write to yet.
+                ui.Click("buttonExcel");
+                ui.Click("buttonStream");
+                Assert.Equal("Stream data to Excel", ui.Text("buttonStream"));
 
                 ui.Click("buttonOpenExcel");
                 SerialTests.GetTorqueAndWait(ui, "30.0");
@@ -88,7 +92,11 @@ namespace Commander.Tests
                 foreach (var (radio, panel) in new[] { ("radioButtonWrench", "Wrench"), ("radioButtonWrenchTest", "TorqueTester"), ("radioButtonZ5", "TorqueMeter") })
                 {
                     ui.Check(radio);
+                    ui.Type("textBoxColumn" + panel, "");
+                    Assert.Equal("Box empty", ui.ClickExpectingMessage("buttonResetCells" + panel));
                     ui.Type("textBoxColumn" + panel, "c");
+                    ui.Type("textBoxRow" + panel, "x");
+                    Assert.Equal("Not a number", ui.ClickExpectingMessage("buttonResetCells" + panel));
                     ui.Type("textBoxRow" + panel, "4");
                     ui.Click("buttonResetCells" + panel);
                     Assert.Equal("Reset to Cells to C:4", ui.Text("buttonResetCells" + panel));
@@ -109,10 +117,12 @@ namespace Commander.Tests
             using (var ui = SerialTests.Select(device))
             {
                 ui.Check("radioButtonOn");
+                ui.Click("buttonOpenExcel");
                 ui.Type("textBoxRate", "61");
                 Assert.Equal("Maximum rate is 60 seconds.", ui.ClickExpectingMessage("buttonStream"));
+                ui.Type("textBoxRate", "abc");
+                Assert.Equal("Not a number", ui.ClickExpectingMessage("buttonStream"));
 
-                ui.Click("buttonOpenExcel");
                 SerialTests.GetTorqueAndWait(ui, "12.5");
                 Ui.Run(() => { ui.Get<System.Windows.Forms.Timer>("timer1").Enabled = false; });
                 var tick = typeof(Form1).GetMethod("timer1_Tick_1", BindingFlags.Instance | BindingFlags.NonPublic);

@@ -16,6 +16,8 @@ namespace Commander.Tests
 
         static Ui()
         {
+            // As under a debugger: a control touched off its own thread throws.
+            Control.CheckForIllegalCrossThreadCalls = true;
             var ready = new ManualResetEvent(false);
             Control created = null;
             var thread = new Thread(() =>

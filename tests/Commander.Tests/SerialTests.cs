@@ -75,6 +75,8 @@ namespace Commander.Tests
         [Fact]
         public void SelectWithNoReplySaysDeviceNotConnected()
         {
+            using (var ui = new FormDriver())
+                Assert.Equal("COM port not selected!", ui.ClickExpectingMessage("buttonSelect"));
             using (var device = Device(true))
             using (var ui = Select(device, "Device not connected."))
             {
