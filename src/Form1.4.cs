@@ -281,16 +281,15 @@ namespace Commander
 		/// </summary>
 		private void radioButtonWrenchTest_CheckedChanged(object sender, EventArgs e)
 		{
-			// reset lowest possible baudrate    
-			if (radioButtonWrenchTest.Checked && comSelectedFlag)
-			{
-				serialPort1.Close();
-				serialPort1.BaudRate = 9600;
-				serialPort1.Open();
-			}
-
 			if (radioButtonWrenchTest.Checked)
 			{
+				// reset lowest possible baudrate    
+				if (comSelectedFlag)
+				{
+					serialPort1.Close();
+					serialPort1.BaudRate = 9600;
+					serialPort1.Open();
+				}
 				if (serialPort1.IsOpen)
 				{
 					comFlag = true;
@@ -422,22 +421,31 @@ namespace Commander
 			myEnd = new AddEnd(AddEndMethod);
 		}
 
+		// The Reset to Cells check on every panel: an empty column box, or a row box that is not
+		// a number, is refused with a message.
+		private bool CellBoxesFilled(TextBox column, TextBox row)
+		{
+			if (column.Text == "")
+			{
+				MessageBox.Show("Box empty");
+				return false;
+			}
+			if (!int.TryParse(row.Text, out _))
+			{
+				MessageBox.Show("Not a number");
+				return false;
+			}
+			return true;
+		}
+
 		private void buttonResetCellsWrench_Click(object sender, EventArgs e)
 		{
 			// The column letter is turned into a number with A=1: "c" becomes 'C', 67 - 64 = 3.
 			// Only the first character counts, so "AA" gives 1. An empty column box, or a row box
 			// that is not a number, is refused before either number changes.
 			string s = textBoxColumnWrench.Text;
-			if (s == "")
-			{
-				MessageBox.Show("Box empty");
+			if (!CellBoxesFilled(textBoxColumnWrench, textBoxRowWrench))
 				return;
-			}
-			if (!int.TryParse(textBoxRowWrench.Text, out _))
-			{
-				MessageBox.Show("Not a number");
-				return;
-			}
 			char ss = s[0];
 			columnNumber = Char.ToUpper(ss) - 64;
 			rowNumber = int.Parse(textBoxRowWrench.Text);
@@ -568,16 +576,8 @@ namespace Commander
 		private void buttonResetCellsTorqueMeter_Click(object sender, EventArgs e)
 		{
 			string s = textBoxColumnTorqueMeter.Text;
-			if (s == "")
-			{
-				MessageBox.Show("Box empty");
+			if (!CellBoxesFilled(textBoxColumnTorqueMeter, textBoxRowTorqueMeter))
 				return;
-			}
-			if (!int.TryParse(textBoxRowTorqueMeter.Text, out _))
-			{
-				MessageBox.Show("Not a number");
-				return;
-			}
 			char ss = s[0];
 			columnNumber = Char.ToUpper(ss) - 64;
 			rowNumber = int.Parse(textBoxRowTorqueMeter.Text);
@@ -588,16 +588,8 @@ namespace Commander
 		private void buttonResetCellsTorqueTester_Click(object sender, EventArgs e)
 		{
 			string s = textBoxColumnTorqueTester.Text;
-			if (s == "")
-			{
-				MessageBox.Show("Box empty");
+			if (!CellBoxesFilled(textBoxColumnTorqueTester, textBoxRowTorqueTester))
 				return;
-			}
-			if (!int.TryParse(textBoxRowTorqueTester.Text, out _))
-			{
-				MessageBox.Show("Not a number");
-				return;
-			}
 			char ss = s[0];
 			columnNumber = Char.ToUpper(ss) - 64;
 			rowNumber = int.Parse(textBoxRowTorqueTester.Text);
