@@ -12,7 +12,7 @@ using Xunit;
 
 namespace Commander.Tests
 {
-    public class DeviceJobTests
+    public class DeviceTests
     {
         static readonly string[] unitButtons = { "buttonSetFtLb", "buttonSetInLb", "buttonSetNM", "buttonSetInOz", "buttonSetcNM", "buttonSetKgfm" };
         static readonly string[] unitCommands = { "LBF", "LBS", "NMT", "IOZ", "CNM", "KCM" };
