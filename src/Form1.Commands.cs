@@ -408,18 +408,13 @@ namespace Commander
             }
 
 
-            int iLength;
-            iLength = sToSend.Length;  // how many characters
             labelWait.Visible = true;       // show delay
 
             // Characters are sent one per write with 2 ms between them, so a 4-character command
             // takes about 10 ms including the final CR.
-            for (int i = 0; i < iLength; i++)      // send each character
+            for (int i = 0; i < sToSend.Length; i++)      // send each character
             {
-                char character = sToSend[i];
-                string strChar = character.ToString();
-
-                serialPort1.Write(strChar);      // to serial port           
+                serialPort1.Write(sToSend[i].ToString());      // to serial port
                 System.Threading.Thread.Sleep(2); 
             }
             

@@ -30,9 +30,9 @@ namespace Commander
                 System.Threading.Thread.Sleep(2);
                 this.serialPort1.Write("\r");
                 System.Threading.Thread.Sleep(2);
-                // 0x19 is 25. The wait lasts as long as it takes outside code to count intTimer
-                // down from this value.
-                this.intTimer = 0x19;
+                // The wait lasts as long as it takes outside code to count intTimer down from this
+                // value.
+                this.intTimer = serialDelayConstant;
                 // This loop ends only when intTimer is set back to zero from outside this handler.
                 // Application.DoEvents keeps the form responsive meanwhile, so other handlers,
                 // including this one, can run before the wait ends.
@@ -66,7 +66,7 @@ namespace Commander
                 System.Threading.Thread.Sleep(2);
                 this.serialPort1.Write("\r");
                 System.Threading.Thread.Sleep(2);
-                this.intTimer = 0x19;
+                this.intTimer = serialDelayConstant;
                 while (this.intTimer != 0)
                 {
                     Application.DoEvents();
@@ -95,7 +95,7 @@ namespace Commander
                 System.Threading.Thread.Sleep(2);
                 this.serialPort1.Write("\r");
                 System.Threading.Thread.Sleep(2);
-                this.intTimer = 0x19;
+                this.intTimer = serialDelayConstant;
                 while (this.intTimer != 0)
                 {
                     Application.DoEvents();
@@ -125,7 +125,7 @@ namespace Commander
                 System.Threading.Thread.Sleep(2);
                 this.serialPort1.Write("\r");
                 System.Threading.Thread.Sleep(2);
-                this.intTimer = 0x19;
+                this.intTimer = serialDelayConstant;
                 while (this.intTimer != 0)
                 {
                     Application.DoEvents();
@@ -154,7 +154,7 @@ namespace Commander
                 System.Threading.Thread.Sleep(2);
                 this.serialPort1.Write("\r");
                 System.Threading.Thread.Sleep(2);
-                this.intTimer = 0x19;
+                this.intTimer = serialDelayConstant;
                 while (this.intTimer != 0)
                 {
                     Application.DoEvents();
@@ -183,7 +183,7 @@ namespace Commander
                 System.Threading.Thread.Sleep(2);
                 this.serialPort1.Write("\r");
                 System.Threading.Thread.Sleep(2);
-                this.intTimer = 0x19;
+                this.intTimer = serialDelayConstant;
                 while (this.intTimer != 0)
                 {
                     Application.DoEvents();
@@ -248,16 +248,13 @@ namespace Commander
                 {
                     str = str + DateTime.Now.ToString("HH:mm:ss MM/dd/yy", System.Globalization.CultureInfo.InvariantCulture);
                 }
-                int length = str.Length;
                 this.labelWait.Visible = true;
                 // The payload is written one character at a time with a 2 ms gap after each. An 18
                 // character string therefore takes at least about 36 ms before the terminating
                 // carriage return.
-                for (int i = 0; i < length; i++)
+                for (int i = 0; i < str.Length; i++)
                 {
-                    char ch = str[i];
-                    string str2 = ch.ToString();
-                    this.serialPort1.Write(str2);
+                    this.serialPort1.Write(str[i].ToString());
                     System.Threading.Thread.Sleep(2);
                 }
                 // This extra pause follows the pause after the last character, so there are at
@@ -265,7 +262,7 @@ namespace Commander
                 System.Threading.Thread.Sleep(2);
                 this.serialPort1.Write("\r");
                 System.Threading.Thread.Sleep(2);
-                this.intTimer = 0x19;
+                this.intTimer = serialDelayConstant;
                 while (this.intTimer != 0)
                 {
                     Application.DoEvents();
