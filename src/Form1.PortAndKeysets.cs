@@ -326,15 +326,13 @@ namespace Commander
 		{
 			// Runs on every tick. It drops the port selection when the port vanishes, counts down
 			// the wait timer, and on stream ticks writes a row and then asks for the next reading.
-			int pos;
 			bool comPortFlag = false;
 			if(comSelectedFlag == true) // not first time selecting com port in select button
 			{
 				// Get a list of serial port names.
 				foreach(string p in SerialPort.GetPortNames())
 				{
-					pos = String.Compare(p, portName);
-					if (pos == 0) // found it
+					if (String.Compare(p, portName) == 0) // found it
 					{
 						comPortFlag = true;
 						break;
@@ -446,12 +444,12 @@ namespace Commander
 			string s = textBoxColumnWrench.Text;
 			if (!CellBoxesFilled(textBoxColumnWrench, textBoxRowWrench))
 				return;
-			char ss = s[0];
-			columnNumber = Char.ToUpper(ss) - 64;
+			char columnLetter = s[0];
+			columnNumber = Char.ToUpper(columnLetter) - 64;
 			rowNumber = int.Parse(textBoxRowWrench.Text);
 			// This converts the number back to a letter for the button caption, so 3 gives 'C'.
-			char ss2 = (char)('A' + (ushort)(columnNumber - 1));
-			buttonResetCellsWrench.Text = "Reset to Cells to " + ss2 + ":" + rowNumber;
+			char letter = (char)('A' + columnNumber - 1);
+			buttonResetCellsWrench.Text = "Reset to Cells to " + letter + ":" + rowNumber;
 		}
 
 		private void textBoxRowWrench_TextChanged(object sender, EventArgs e)
@@ -578,11 +576,11 @@ namespace Commander
 			string s = textBoxColumnTorqueMeter.Text;
 			if (!CellBoxesFilled(textBoxColumnTorqueMeter, textBoxRowTorqueMeter))
 				return;
-			char ss = s[0];
-			columnNumber = Char.ToUpper(ss) - 64;
+			char columnLetter = s[0];
+			columnNumber = Char.ToUpper(columnLetter) - 64;
 			rowNumber = int.Parse(textBoxRowTorqueMeter.Text);
-			char ss2 = (char)('A' + (ushort)(columnNumber - 1));
-			buttonResetCellsTorqueMeter.Text = "Reset to Cells to " + ss2 + ":" + rowNumber;
+			char letter = (char)('A' + columnNumber - 1);
+			buttonResetCellsTorqueMeter.Text = "Reset to Cells to " + letter + ":" + rowNumber;
 		}
 
 		private void buttonResetCellsTorqueTester_Click(object sender, EventArgs e)
@@ -590,11 +588,11 @@ namespace Commander
 			string s = textBoxColumnTorqueTester.Text;
 			if (!CellBoxesFilled(textBoxColumnTorqueTester, textBoxRowTorqueTester))
 				return;
-			char ss = s[0];
-			columnNumber = Char.ToUpper(ss) - 64;
+			char columnLetter = s[0];
+			columnNumber = Char.ToUpper(columnLetter) - 64;
 			rowNumber = int.Parse(textBoxRowTorqueTester.Text);
-			char ss2 = (char)('A' + (ushort)(columnNumber - 1));
-			buttonResetCellsTorqueTester.Text = "Reset to Cells to " + ss2 + ":" + rowNumber;
+			char letter = (char)('A' + columnNumber - 1);
+			buttonResetCellsTorqueTester.Text = "Reset to Cells to " + letter + ":" + rowNumber;
 		}
 
 		private void buttonSendKeysetsTorqueMeter_Click(object sender, EventArgs e)
