@@ -15,9 +15,9 @@ namespace Commander
     public delegate void AddLowLimit(String myString);
     public delegate void AddHighLimit(String myString);
     public delegate void AddTimeReceived(String myString);
-    public delegate void AddLabel10(Boolean myString);
-    public delegate void AddLabel11(Boolean myString);
-    public delegate void AddLabelLL(Boolean myString);
-    public delegate void AddLabelUL(Boolean myString);
+    public delegate void AddLabel10(Boolean visible);
+    public delegate void AddLabel11(Boolean visible);
+    public delegate void AddLabelLL(Boolean visible);
+    public delegate void AddLabelUL(Boolean visible);
     public delegate void AddEnd();
 }

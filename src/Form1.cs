@@ -379,24 +379,24 @@ namespace Commander
         }
 
         //*** TO SHOW OR HIDE LABEL10 ***
-        public void AddLabel10Method(Boolean myString)
+        public void AddLabel10Method(Boolean visible)
         {
-            label10.Visible = myString;
+            label10.Visible = visible;
         }
         //*** TO SHOW OR HIDE LABEL11 ***
-        public void AddLabel11Method(Boolean myString)
+        public void AddLabel11Method(Boolean visible)
         {
-            label11.Visible = myString;
+            label11.Visible = visible;
         }
         //*** TO SHOW OR HIDE THE LOWER LIMIT CAPTION ***
-        public void AddLabelLLMethod(Boolean myString)
+        public void AddLabelLLMethod(Boolean visible)
         {
-            labelLL.Visible = myString;
+            labelLL.Visible = visible;
         }
         //*** TO SHOW OR HIDE THE UPPER LIMIT CAPTION ***
-        public void AddLabelULMethod(Boolean myString)
+        public void AddLabelULMethod(Boolean visible)
         {
-            labelUL.Visible = myString;
+            labelUL.Visible = visible;
         }
     }
 }
